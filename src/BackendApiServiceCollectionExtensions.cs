@@ -1,0 +1,36 @@
+using Cirrus.Core.Services.ClaimsManagement;
+using Cirrus.Core.Services.Organisations;
+using Cirrus.Core.Services.Tenants;
+using Cirrus.Core.Services.Utilisateurs;
+using Microsoft.Extensions.Configuration;
+using Microsoft.Extensions.DependencyInjection;
+
+namespace Cirrus.Core;
+
+/// <summary>
+/// Registers the back-end API clients and every service of the library.
+/// </summary>
+public static class BackendApiServiceCollectionExtensions
+{
+    /// <summary>
+    /// One named HttpClient per ClaimApiService member, based at configuration key Apis:&lt;name&gt;.
+    /// </summary>
+    public static IServiceCollection AddBackendApiServices(this IServiceCollection services, IConfiguration configuration)
+    {
+        foreach (var name in Enum.GetNames<ClaimApiService>())
+        {
+            services.AddHttpClient(name, client => client.BaseAddress = new Uri(configuration[$"Apis:{name}"]));
+        }
+
+        services.AddTransient<ICreateOrganisationService, CreateOrganisationService>();
+        services.AddTransient<IGetOrganisationService, GetOrganisationService>();
+        services.AddTransient<ISearchOrganisationService, SearchOrganisationService>();
+        services.AddTransient<IUpdateOrganisationService, UpdateOrganisationService>();
+        services.AddTransient<ICreateUserService, CreateUserService>();
+        services.AddTransient<IUpdateUserService, UpdateUserService>();
+        services.AddTransient<ISearchUsersService, SearchUsersService>();
+        services.AddTransient<IGetUserContextService, GetUserContextService>();
+
+        return services;
+    }
+}

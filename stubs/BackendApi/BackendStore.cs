@@ -1,0 +1,95 @@
+using Cirrus.Core.Models.ApiTenants.Organisations.ViewModels;
+using Cirrus.Core.Models.ApiTenants.Tenants.ViewModels;
+using Cirrus.Core.Models.ApiTenants.Utilisateurs.ViewModels;
+
+namespace BackendApi;
+
+/// <summary>
+/// Everything the stand-in keeps, in memory, for the life of the process.
+/// </summary>
+public class BackendStore
+{
+    public List<UtilisateurViewModel> Utilisateurs { get; } = new();
+
+    /// <summary>
+    /// The tenants granted to each user, by user id.
+    /// </summary>
+    public Dictionary<Guid, HashSet<Guid>> TenantsAccordes { get; } = new();
+
+    public List<OrganisationViewModel> Organisations { get; } = new();
+
+    public UtilisateurViewModel Utilisateur(Guid userId)
+        => Utilisateurs.FirstOrDefault(u => u.EntityId == userId);
+
+    public UtilisateurViewModel UtilisateurParEmail(string email)
+        => Utilisateurs.FirstOrDefault(u => string.Equals(u.Email, email, StringComparison.OrdinalIgnoreCase));
+
+    /// <summary>
+    /// The user whose email is the Authorization: Bearer token, or null.
+    /// </summary>
+    public UtilisateurViewModel Connecte(HttpRequest request)
+    {
+        var authorization = request.Headers.Authorization.ToString();
+        return authorization.StartsWith("Bearer ") ? UtilisateurParEmail(authorization["Bearer ".Length..]) : null;
+    }
+
+    public OrganisationViewModel Organisation(Guid organisationId)
+        => Organisations.FirstOrDefault(o => o.EntityId == organisationId);
+
+    public HashSet<Guid> Acces(Guid userId)
+        => TenantsAccordes.TryGetValue(userId, out var tenants) ? tenants : TenantsAccordes[userId] = new();
+
+    /// <summary>
+    /// Every tenant beside its organisation.
+    /// </summary>
+    public IEnumerable<(OrganisationViewModel Organisation, TenantViewModel Tenant)> Tenants()
+        => Organisations.SelectMany(o => o.Tenants.Select(t => (o, t)));
+
+    /// <summary>
+    /// The owner as the organisation shows it, from the user as they now stand.
+    /// </summary>
+    public ProprietaireOrganisationViewModel Proprietaire(UtilisateurViewModel user) => new()
+    {
+        UserId = user.EntityId,
+        ProprietaireEmail = user.Email,
+        ProprietaireNom = user.Nom,
+        ProprietairePrenom = user.Prenom,
+    };
+
+    /// <summary>
+    /// The user with the tenants granted to them, their organisations and those they own, and every
+    /// other tenant as available.
+    /// </summary>
+    public UtilisateurViewModel Profil(UtilisateurViewModel user)
+    {
+        var acces = Acces(user.EntityId);
+        var tenants = Tenants().ToList();
+        return new UtilisateurViewModel
+        {
+            EntityId = user.EntityId,
+            Email = user.Email,
+            Nom = user.Nom,
+            Prenom = user.Prenom,
+            EstActif = user.EstActif,
+            Role = user.Role,
+            TenantsAccess = tenants.Where(x => acces.Contains(x.Tenant.EntityId)).Select(x => new TenantAccessViewModel
+            {
+                OrganisationId = x.Organisation.EntityId,
+                OrganisationNom = x.Organisation.Nom,
+                TenantId = x.Tenant.EntityId,
+                TenantNom = x.Tenant.Nom,
+            }).ToList(),
+            OrganisationsAccess = Organisations
+                .Where(o => o.Proprietaire?.UserId == user.EntityId || o.Tenants.Any(t => acces.Contains(t.EntityId)))
+                .Select(o => new OrganisationAccessViewModel { OrganisationId = o.EntityId, OrganisationNom = o.Nom })
+                .ToList(),
+            AvailableOrganisationAccess = tenants.Where(x => !acces.Contains(x.Tenant.EntityId)).Select(x => new AvailableOrganisationTenantAccessViewModel
+            {
+                OrganisationId = x.Organisation.EntityId,
+                OrganisationName = x.Organisation.Nom,
+                TenantId = x.Tenant.EntityId,
+                TenantName = x.Tenant.Nom,
+            }).ToList(),
+        };
+    }
+}

@@ -1,0 +1,143 @@
+using Cirrus.Core.Models.ApiTenants.Organisations.Requests;
+using Cirrus.Core.Models.ApiTenants.Organisations.Responses;
+using Cirrus.Core.Models.ApiTenants.Organisations.ViewModels;
+using Cirrus.Core.Models.ApiTenants.Utilisateurs.Requests;
+using Cirrus.Core.Models.ApiTenants.Utilisateurs.Responses;
+using Cirrus.Core.Models.ApiTenants.Utilisateurs.ViewModels;
+
+namespace BackendApi;
+
+/// <summary>
+/// The Tenants API: organisations, tenants and users.
+/// </summary>
+public static class TenantsApi
+{
+    private const string OrganisationIntrouvable = "Organisation introuvable.";
+    private const string UtilisateurIntrouvable = "Utilisateur introuvable.";
+
+    public static void Map(RouteGroupBuilder api)
+    {
+        api.MapPost("organisations", (OrganisationCreationRequest request, BackendStore store) =>
+        {
+            var errors = Envelope.Validate(request);
+            if (errors.Length > 0)
+                return Envelope.Fail(errors);
+            if (request.ProprietaireId == Guid.Empty)
+                return Envelope.Fail(request.MsgProprietaireObligatoire ?? "Le propriétaire est obligatoire.");
+            var owner = store.Utilisateur(request.ProprietaireId);
+            if (owner == null)
+                return Envelope.Fail("Propriétaire introuvable.");
+
+            store.Organisations.Add(new OrganisationViewModel
+            {
+                EntityId = Guid.NewGuid(),
+                Nom = request.Nom,
+                Acronyme = request.Acronyme,
+                Proprietaire = store.Proprietaire(owner),
+            });
+            return Envelope.Ok(new OrganisationCreationResponse());
+        });
+
+        api.MapGet("organisations/{id:guid}", (Guid id, BackendStore store) =>
+            store.Organisation(id) is { } organisation
+                ? Envelope.Ok(new OrganisationLireResponse { Organisation = organisation })
+                : Envelope.Fail(OrganisationIntrouvable));
+
+        api.MapPost("organisations/search", (SearchOrganisationsPaginesRequest request, BackendStore store) =>
+        {
+            var response = new SearchOrganisationsPaginesResponse();
+            var rows = store.Organisations
+                .Where(o => Envelope.Matches(request.Filters?.SearchTerm, o.Nom, o.Acronyme))
+                .Select(o => new OrganisationInfoViewModel
+                {
+                    OrganisationId = o.EntityId,
+                    OrganisationName = o.Nom,
+                    OrganisationAcronyme = o.Acronyme,
+                    DateCreationUtc = o.CreatedAtUtc,
+                    NbTenant = o.Tenants.Count,
+                });
+            response.Organisations = Envelope.Page(rows, response, request.CurrentPage, request.PageSize, request.SortColumn, request.SortDescending);
+            return Envelope.Ok(response);
+        });
+
+        api.MapPut("organisations", (OrganisationModificationRequest request, BackendStore store) =>
+        {
+            var errors = Envelope.Validate(request);
+            if (errors.Length > 0)
+                return Envelope.Fail(errors);
+            if (store.Organisation(request.EntityId) is not { } organisation)
+                return Envelope.Fail(OrganisationIntrouvable);
+
+            organisation.Nom = request.Nom;
+            organisation.Acronyme = request.Acronyme;
+            return Envelope.Ok(new OrganisationModificationResponse { Organisation = organisation });
+        });
+
+        api.MapPatch("organisations/proprietaire", (OrganisationChangementProprietaireRequest request, BackendStore store) =>
+        {
+            if (store.Organisation(request.EntityId) is not { } organisation)
+                return Envelope.Fail(OrganisationIntrouvable);
+            if (store.Utilisateur(request.ProprietaireId) is not { } owner)
+                return Envelope.Fail("Propriétaire introuvable.");
+
+            organisation.Proprietaire = store.Proprietaire(owner);
+            return Envelope.Ok(new OrganisationChangementProprietaireResponse { Organisation = organisation });
+        });
+
+        api.MapPost("utilisateurs", (CreerUtilisateurRequest request, BackendStore store) =>
+        {
+            var errors = Envelope.Validate(request);
+            if (errors.Length > 0)
+                return Envelope.Fail(errors);
+            if (store.UtilisateurParEmail(request.Email) != null)
+                return Envelope.Fail("Un utilisateur existe déjà avec cet email.");
+
+            store.Utilisateurs.Add(new UtilisateurViewModel
+            {
+                EntityId = Guid.NewGuid(),
+                Email = request.Email,
+                Nom = request.Nom,
+                Prenom = request.Prenom,
+                EstActif = request.EstActif,
+                Role = request.Role,
+            });
+            return Envelope.Ok(new CreerUtilisateurResponse());
+        });
+
+        api.MapPut("utilisateurs", (ModifierUtilisateurRequest request, BackendStore store) =>
+        {
+            if (store.Utilisateur(request.UserId) is not { } user)
+                return Envelope.Fail(UtilisateurIntrouvable);
+            if (store.UtilisateurParEmail(request.Email) is { } other && other != user)
+                return Envelope.Fail("Un utilisateur existe déjà avec cet email.");
+
+            user.Nom = request.Nom;
+            user.Prenom = request.Prenom;
+            user.Email = request.Email;
+            user.EstActif = request.EstActif;
+            user.Role = request.Role;
+            foreach (var organisation in store.Organisations.Where(o => o.Proprietaire?.UserId == user.EntityId))
+                organisation.Proprietaire = store.Proprietaire(user);
+            return Envelope.Ok(new ModifierUtilisateurResponse());
+        });
+
+        api.MapPost("utilisateurs/search", (SearchUsersPaginesRequest request, BackendStore store) =>
+        {
+            var organisationId = request.Filters?.FilterByOrganisationId;
+            var response = new SearchUsersPaginesResponse();
+            var rows = store.Utilisateurs
+                .Where(u => Envelope.Matches(request.Filters?.SearchTerm, u.Nom, u.Prenom, u.Email))
+                .Where(u => organisationId == null || store.Organisation(organisationId.Value) is { } o
+                    && (o.Proprietaire?.UserId == u.EntityId || o.Tenants.Any(t => store.Acces(u.EntityId).Contains(t.EntityId))))
+                .Select(u => new UserInfoViewModel { UserId = u.EntityId, Nom = u.Nom, Prenom = u.Prenom, Email = u.Email, EstActif = u.EstActif });
+            response.Users = Envelope.Page(rows, response, request.CurrentPage, request.PageSize, request.SortColumn, request.SortDescending);
+            return Envelope.Ok(response);
+        });
+
+        api.MapGet("utilisateurs/moi", (HttpRequest http, BackendStore store) =>
+            store.Connecte(http) is { } user ? Envelope.Ok(store.Profil(user)) : Envelope.Fail("Utilisateur non authentifié."));
+
+        api.MapGet("utilisateurs/{userId:guid}", (Guid userId, BackendStore store) =>
+            store.Utilisateur(userId) is { } user ? Envelope.Ok(store.Profil(user)) : Envelope.Fail(UtilisateurIntrouvable));
+    }
+}
