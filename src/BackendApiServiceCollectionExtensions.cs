@@ -26,6 +26,12 @@ public static class BackendApiServiceCollectionExtensions
         services.AddTransient<IGetOrganisationService, GetOrganisationService>();
         services.AddTransient<ISearchOrganisationService, SearchOrganisationService>();
         services.AddTransient<IUpdateOrganisationService, UpdateOrganisationService>();
+        services.AddTransient<ICreerTenantService, CreerTenantService>();
+        services.AddTransient<IGetTenantService, GetTenantService>();
+        services.AddTransient<IModifierTenantService, ModifierTenantService>();
+        services.AddTransient<IAjouterTenantAdresseService, AjouterTenantAdresseService>();
+        services.AddTransient<IModifierTenantAdresseService, ModifierTenantAdresseService>();
+        services.AddTransient<ISearchTenantService, SearchTenantService>();
         services.AddTransient<ICreateUserService, CreateUserService>();
         services.AddTransient<IUpdateUserService, UpdateUserService>();
         services.AddTransient<ISearchUsersService, SearchUsersService>();

@@ -36,6 +36,12 @@ public class BackendStore
     public OrganisationViewModel Organisation(Guid organisationId)
         => Organisations.FirstOrDefault(o => o.EntityId == organisationId);
 
+    /// <summary>
+    /// The tenant with that id in the organisation that the call names in X-ORG-ID, or null.
+    /// </summary>
+    public TenantViewModel Tenant(HttpRequest request, Guid tenantId)
+        => Organisation(Envelope.OrganisationId(request))?.Tenants.FirstOrDefault(t => t.EntityId == tenantId);
+
     public HashSet<Guid> Acces(Guid userId)
         => TenantsAccordes.TryGetValue(userId, out var tenants) ? tenants : TenantsAccordes[userId] = new();
 

@@ -1,9 +1,14 @@
 using Cirrus.Core.Models.ApiTenants.Organisations.Requests;
 using Cirrus.Core.Models.ApiTenants.Organisations.Responses;
 using Cirrus.Core.Models.ApiTenants.Organisations.ViewModels;
+using Cirrus.Core.Models.ApiTenants.Tenants.Requests;
+using Cirrus.Core.Models.ApiTenants.Tenants.Responses;
+using Cirrus.Core.Models.ApiTenants.Tenants.ViewModels;
 using Cirrus.Core.Models.ApiTenants.Utilisateurs.Requests;
 using Cirrus.Core.Models.ApiTenants.Utilisateurs.Responses;
 using Cirrus.Core.Models.ApiTenants.Utilisateurs.ViewModels;
+using Cirrus.core.Models.ApiTenants.Tenants.Responses;
+using Cross.Types.ViewModels;
 
 namespace BackendApi;
 
@@ -14,6 +19,7 @@ public static class TenantsApi
 {
     private const string OrganisationIntrouvable = "Organisation introuvable.";
     private const string UtilisateurIntrouvable = "Utilisateur introuvable.";
+    private const string TenantIntrouvable = "Tenant introuvable dans cette organisation.";
 
     public static void Map(RouteGroupBuilder api)
     {
@@ -84,6 +90,112 @@ public static class TenantsApi
             return Envelope.Ok(new OrganisationChangementProprietaireResponse { Organisation = organisation });
         });
 
+        api.MapPost("tenants", (TenantCreationRequest request, HttpRequest http, BackendStore store) =>
+        {
+            var errors = Envelope.Validate(request);
+            if (errors.Length > 0)
+                return Envelope.Fail(errors);
+            if (store.Organisation(Envelope.OrganisationId(http)) is not { } organisation)
+                return Envelope.Fail(OrganisationIntrouvable);
+
+            organisation.Tenants.Add(new TenantViewModel
+            {
+                EntityId = Guid.NewGuid(),
+                ApiKey = Guid.NewGuid().ToString("N"),
+                TenantType = TenantTypesViewModel.Magasin,
+                EstActif = true,
+                CreatedAtUtc = DateTime.UtcNow,
+                Nom = request.Nom,
+                Acronym = request.Acronym,
+                NiveauDemat = request.NiveauDemat,
+                RaisonSociale = request.RaisonSociale,
+                Fax = request.Fax,
+                InformationsJuridiques = request.InformationsJuridiques,
+                InformationsBancaires = request.InformationsBancaires,
+                Adresses = request.Adresses ?? new(),
+            });
+            return Envelope.Ok(new TenantCreationResponse { Organisation = organisation });
+        });
+
+        api.MapGet("tenants/{tenantId:guid}", (Guid tenantId, HttpRequest http, BackendStore store) =>
+            store.Tenant(http, tenantId) is { } tenant
+                ? Envelope.Ok(new TenantLireResponse { Tenant = tenant })
+                : Envelope.Fail(TenantIntrouvable));
+
+        api.MapPut("tenants", (TenantModificationRequest request, HttpRequest http, BackendStore store) =>
+        {
+            var errors = Envelope.Validate(request);
+            if (errors.Length > 0)
+                return Envelope.Fail(errors);
+            if (store.Tenant(http, request.EntityId) is not { } tenant)
+                return Envelope.Fail(TenantIntrouvable);
+
+            tenant.Nom = request.Nom;
+            tenant.Acronym = request.Acronym;
+            tenant.NiveauDemat = request.NiveauDemat;
+            tenant.RaisonSociale = request.RaisonSociale;
+            tenant.Fax = request.Fax;
+            tenant.Adresses = request.Adresses ?? new();
+            tenant.InformationsJuridiques = request.InformationsJuridiques;
+            tenant.InformationsBancaires = request.InformationsBancaires;
+            return Envelope.Ok(new TenantModificationResponse { Organisation = store.Organisation(Envelope.OrganisationId(http)) });
+        });
+
+        api.MapPatch("tenants", (TenantModificationRequest request, HttpRequest http, BackendStore store) =>
+        {
+            var errors = Envelope.Validate(request);
+            if (errors.Length > 0)
+                return Envelope.Fail(errors);
+            if (store.Tenant(http, request.EntityId) is not { } tenant)
+                return Envelope.Fail(TenantIntrouvable);
+
+            tenant.Nom = request.Nom;
+            return Envelope.Ok(new TenantModificationResponse { Organisation = store.Organisation(Envelope.OrganisationId(http)) });
+        });
+
+        api.MapPost("tenants/adresses", (TenantCreationAdresseRequest request, HttpRequest http, BackendStore store) =>
+        {
+            if (store.Tenant(http, request.TenantId) is not { } tenant)
+                return Envelope.Fail(TenantIntrouvable);
+
+            tenant.Adresses.Add(request.Adresse);
+            return Envelope.Ok(new TenantCreationAdresseResponse { Adresses = tenant.Adresses });
+        });
+
+        api.MapPut("tenants/adresses", (TenantModificationAdresseRequest request, HttpRequest http, BackendStore store) =>
+        {
+            if (store.Tenant(http, request.TenantId) is not { } tenant)
+                return Envelope.Fail(TenantIntrouvable);
+            var index = tenant.Adresses.FindIndex(a => MemeAdresse(a, request.AncienneAdresse));
+            if (index < 0)
+                return Envelope.Fail("Adresse introuvable pour ce tenant.");
+
+            tenant.Adresses[index] = request.Adresse;
+            return Envelope.Ok(new TenantModificationAdresseResponse { Adresses = tenant.Adresses });
+        });
+
+        api.MapPost("tenants/search", (SearchTenantsPaginesRequest request, BackendStore store) =>
+        {
+            var organisationId = request.Filters?.FilterByOrganisationId;
+            var response = new SearchTenantsPaginesResponse();
+            var rows = store.Tenants()
+                .Where(x => Envelope.Matches(request.Filters?.SearchTerm, x.Tenant.Nom))
+                .Where(x => organisationId == null || x.Organisation.EntityId == organisationId)
+                .Select(x => new TenantInfoViewModel
+                {
+                    OrganisationId = x.Organisation.EntityId,
+                    OrganisationName = x.Organisation.Nom,
+                    TenantId = x.Tenant.EntityId,
+                    TenantName = x.Tenant.Nom,
+                    TenantNiveau = x.Tenant.NiveauDemat,
+                    TenantApiKey = x.Tenant.ApiKey,
+                    RaisonSociale = x.Tenant.RaisonSociale,
+                    DateCreationUtc = x.Tenant.CreatedAtUtc,
+                });
+            response.Tenants = Envelope.Page(rows, response, request.CurrentPage, request.PageSize, request.SortColumn, request.SortDescending);
+            return Envelope.Ok(response);
+        });
+
         api.MapPost("utilisateurs", (CreerUtilisateurRequest request, BackendStore store) =>
         {
             var errors = Envelope.Validate(request);
@@ -139,5 +251,23 @@ public static class TenantsApi
 
         api.MapGet("utilisateurs/{userId:guid}", (Guid userId, BackendStore store) =>
             store.Utilisateur(userId) is { } user ? Envelope.Ok(store.Profil(user)) : Envelope.Fail(UtilisateurIntrouvable));
+
+        api.MapPost("utilisateurs/{userId:guid}/tenants/{tenantId:guid}/{action:regex(^(grant|revoke)$)}",
+            (Guid userId, Guid tenantId, string action, HttpRequest http, BackendStore store) =>
+            {
+                if (store.Utilisateur(userId) is not { } user)
+                    return Envelope.Fail(UtilisateurIntrouvable);
+                if (store.Tenant(http, tenantId) == null)
+                    return Envelope.Fail(TenantIntrouvable);
+
+                if (action == "grant")
+                    store.Acces(userId).Add(tenantId);
+                else
+                    store.Acces(userId).Remove(tenantId);
+                return Envelope.Ok(store.Profil(user));
+            });
     }
+
+    private static bool MemeAdresse(AdresseViewModel a, AdresseViewModel b)
+        => a != null && b != null && (a.Rue, a.CodePostal, a.Ville, a.Pays) == (b.Rue, b.CodePostal, b.Ville, b.Pays);
 }
