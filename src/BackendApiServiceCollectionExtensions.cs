@@ -22,6 +22,7 @@ public static class BackendApiServiceCollectionExtensions
             services.AddHttpClient(name, client => client.BaseAddress = new Uri(configuration[$"Apis:{name}"]));
         }
 
+        services.AddTransient<IClaimsManagementService, ClaimsManagementService>();
         services.AddTransient<ICreateOrganisationService, CreateOrganisationService>();
         services.AddTransient<IGetOrganisationService, GetOrganisationService>();
         services.AddTransient<ISearchOrganisationService, SearchOrganisationService>();

@@ -1,6 +1,9 @@
+using System.Text.Json;
 using Cirrus.Core.Models.ApiTenants.Organisations.ViewModels;
 using Cirrus.Core.Models.ApiTenants.Tenants.ViewModels;
 using Cirrus.Core.Models.ApiTenants.Utilisateurs.ViewModels;
+using Cirrus.Core.Models.ClaimsManagement.Responses;
+using Cirrus.Core.Models.ClaimsManagement.ViewModels;
 
 namespace BackendApi;
 
@@ -9,6 +12,30 @@ namespace BackendApi;
 /// </summary>
 public class BackendStore
 {
+    private static readonly JsonSerializerOptions Json = new() { PropertyNameCaseInsensitive = true };
+
+    /// <summary>
+    /// Reads the stand-in's own data files, whose paths are settings (relative to the program's
+    /// folder unless rooted).
+    /// </summary>
+    public BackendStore(IConfiguration configuration)
+    {
+        Definitions = Lire<Dictionary<string, ApiClaimsDefinitionResponse>>(configuration["Donnees:Claims"] ?? "Data/claims.json");
+    }
+
+    private static T Lire<T>(string path)
+        => JsonSerializer.Deserialize<T>(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, path)), Json);
+
+    /// <summary>
+    /// Each API's claim definitions, by API name.
+    /// </summary>
+    public Dictionary<string, ApiClaimsDefinitionResponse> Definitions { get; }
+
+    /// <summary>
+    /// The claims that each user holds, by API, tenant and user.
+    /// </summary>
+    public Dictionary<(string Api, string TenantId, string UserId), List<ClaimNodeModel>> Claims { get; } = new();
+
     public List<UtilisateurViewModel> Utilisateurs { get; } = new();
 
     /// <summary>
@@ -41,6 +68,12 @@ public class BackendStore
     /// </summary>
     public TenantViewModel Tenant(HttpRequest request, Guid tenantId)
         => Organisation(Envelope.OrganisationId(request))?.Tenants.FirstOrDefault(t => t.EntityId == tenantId);
+
+    public List<ClaimNodeModel> ClaimsDe(string api, string tenantId, string userId)
+    {
+        var key = (api, tenantId?.ToLowerInvariant(), userId?.ToLowerInvariant());
+        return Claims.TryGetValue(key, out var claims) ? claims : Claims[key] = new();
+    }
 
     public HashSet<Guid> Acces(Guid userId)
         => TenantsAccordes.TryGetValue(userId, out var tenants) ? tenants : TenantsAccordes[userId] = new();

@@ -3,11 +3,16 @@
 // per API, every answer in the success/errors/data envelope. The signed-in user is the one whose
 // email is the Authorization: Bearer token. Start: dotnet run --project stubs/BackendApi --urls http://127.0.0.1:5080
 using BackendApi;
+using Cirrus.Core.Services.ClaimsManagement;
 
 var builder = WebApplication.CreateBuilder(args);
 builder.Services.AddSingleton<BackendStore>();
 
 var app = builder.Build();
 TenantsApi.Map(app.MapGroup("/tenants"));
+foreach (var name in Enum.GetNames<ClaimApiService>())
+{
+    ClaimsApi.Map(app.MapGroup($"/{name.ToLowerInvariant()}"), name);
+}
 
 app.Run();
