@@ -1,6 +1,8 @@
 using Cirrus.Core.Services.ClaimsManagement;
+using Cirrus.Core.Services.Demat;
 using Cirrus.Core.Services.Organisations;
 using Cirrus.Core.Services.Tenants;
+using Cirrus.Core.Services.Tickets;
 using Cirrus.Core.Services.Utilisateurs;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
@@ -37,6 +39,12 @@ public static class BackendApiServiceCollectionExtensions
         services.AddTransient<IUpdateUserService, UpdateUserService>();
         services.AddTransient<ISearchUsersService, SearchUsersService>();
         services.AddTransient<IGetUserContextService, GetUserContextService>();
+        services.AddTransient<ICreateMessagePromoService, CreateMessagePromoService>();
+        services.AddTransient<IUpdateMessagePromoService, UpdateMessagePromoService>();
+        services.AddTransient<ISearchMessagePromoService, SearchMessagePromoService>();
+        services.AddTransient<ISearchTicketsService, SearchTicketsService>();
+        services.AddTransient<IVisualisationTicketService, VisualisationTicketService>();
+        services.AddTransient<IResendTicketService, ResendTicketService>();
 
         return services;
     }

@@ -1,7 +1,10 @@
 using System.Text.Json;
+using Cirrus.Core.Models.ApiDemat.ViewModels;
 using Cirrus.Core.Models.ApiTenants.Organisations.ViewModels;
 using Cirrus.Core.Models.ApiTenants.Tenants.ViewModels;
 using Cirrus.Core.Models.ApiTenants.Utilisateurs.ViewModels;
+using Cirrus.Core.Models.ApiTickets.Requests;
+using Cirrus.Core.Models.ApiTickets.Responses;
 using Cirrus.Core.Models.ClaimsManagement.Responses;
 using Cirrus.Core.Models.ClaimsManagement.ViewModels;
 
@@ -21,6 +24,7 @@ public class BackendStore
     public BackendStore(IConfiguration configuration)
     {
         Definitions = Lire<Dictionary<string, ApiClaimsDefinitionResponse>>(configuration["Donnees:Claims"] ?? "Data/claims.json");
+        Journal = Lire<List<JournalShortViewModel>>(configuration["Donnees:Journal"] ?? "Data/journal.json");
     }
 
     private static T Lire<T>(string path)
@@ -35,6 +39,18 @@ public class BackendStore
     /// The claims that each user holds, by API, tenant and user.
     /// </summary>
     public Dictionary<(string Api, string TenantId, string UserId), List<ClaimNodeModel>> Claims { get; } = new();
+
+    public List<MessagePromoViewModel> MessagesPromos { get; } = new();
+
+    /// <summary>
+    /// The receipts that the tills wrote, read at start.
+    /// </summary>
+    public List<JournalShortViewModel> Journal { get; }
+
+    /// <summary>
+    /// The receipts resent, kept in place of the mail that the real API sends.
+    /// </summary>
+    public List<ResendTicketRequest> Envois { get; } = new();
 
     public List<UtilisateurViewModel> Utilisateurs { get; } = new();
 
@@ -74,6 +90,13 @@ public class BackendStore
         var key = (api, tenantId?.ToLowerInvariant(), userId?.ToLowerInvariant());
         return Claims.TryGetValue(key, out var claims) ? claims : Claims[key] = new();
     }
+
+    /// <summary>
+    /// True when the signed-in user holds that Dematerialisation claim on the tenant.
+    /// </summary>
+    public bool Peut(HttpRequest request, Guid tenantId, string claim)
+        => Connecte(request) is { } user
+            && ClaimsDe("Dematerialisation", tenantId.ToString(), user.EntityId.ToString()).Any(c => c.Name == claim);
 
     public HashSet<Guid> Acces(Guid userId)
         => TenantsAccordes.TryGetValue(userId, out var tenants) ? tenants : TenantsAccordes[userId] = new();
