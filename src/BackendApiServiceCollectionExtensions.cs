@@ -1,6 +1,7 @@
 using Cirrus.Core.Services.ClaimsManagement;
 using Cirrus.Core.Services.Demat;
 using Cirrus.Core.Services.Organisations;
+using Cirrus.Core.Services.StaticFiles;
 using Cirrus.Core.Services.Tenants;
 using Cirrus.Core.Services.Tickets;
 using Cirrus.Core.Services.Utilisateurs;
@@ -45,6 +46,8 @@ public static class BackendApiServiceCollectionExtensions
         services.AddTransient<ISearchTicketsService, SearchTicketsService>();
         services.AddTransient<IVisualisationTicketService, VisualisationTicketService>();
         services.AddTransient<IResendTicketService, ResendTicketService>();
+        services.AddTransient<IUploadFileService, UploadFileService>();
+        services.AddTransient<IDownloadService, DownloadService>();
 
         return services;
     }

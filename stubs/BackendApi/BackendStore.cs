@@ -52,6 +52,11 @@ public class BackendStore
     /// </summary>
     public List<ResendTicketRequest> Envois { get; } = new();
 
+    /// <summary>
+    /// The static files, by path {TenantId}/{FileName}{extension}.
+    /// </summary>
+    public Dictionary<string, byte[]> Fichiers { get; } = new();
+
     public List<UtilisateurViewModel> Utilisateurs { get; } = new();
 
     /// <summary>

@@ -11,6 +11,7 @@ builder.Services.AddSingleton<BackendStore>();
 var app = builder.Build();
 TenantsApi.Map(app.MapGroup("/tenants"));
 DematerialisationApi.Map(app.MapGroup("/dematerialisation"));
+FichiersApi.Map(app.MapGroup("/fichiers"));
 foreach (var name in Enum.GetNames<ClaimApiService>())
 {
     ClaimsApi.Map(app.MapGroup($"/{name.ToLowerInvariant()}"), name);
