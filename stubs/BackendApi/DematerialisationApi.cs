@@ -18,9 +18,8 @@ public static class DematerialisationApi
     {
         api.MapPost("messagespromos", (MessagePromoCreationRequest request, BackendStore store) =>
         {
-            var errors = Envelope.Validate(request);
-            if (errors.Length > 0)
-                return Envelope.Fail(errors);
+            if (Envelope.Invalid(request) is { } invalid)
+                return invalid;
 
             store.MessagesPromos.Add(new MessagePromoViewModel
             {
@@ -37,9 +36,8 @@ public static class DematerialisationApi
 
         api.MapPut("messagespromos", (MessagePromoModificationRequest request, BackendStore store) =>
         {
-            var errors = Envelope.Validate(request);
-            if (errors.Length > 0)
-                return Envelope.Fail(errors);
+            if (Envelope.Invalid(request) is { } invalid)
+                return invalid;
             if (store.MessagesPromos.FirstOrDefault(m => m.EntityId == request.EntityId) is not { } message)
                 return Envelope.Fail("Message promotionnel introuvable.");
 

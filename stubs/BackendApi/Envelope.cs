@@ -27,6 +27,12 @@ public static class Envelope
     }
 
     /// <summary>
+    /// A failure with the model's validation messages, or null when the model is valid.
+    /// </summary>
+    public static IResult Invalid(object model)
+        => Validate(model) is { Length: > 0 } errors ? Fail(errors) : null;
+
+    /// <summary>
     /// The organisation that the call names in X-ORG-ID, or Guid.Empty.
     /// </summary>
     public static Guid OrganisationId(HttpRequest request)

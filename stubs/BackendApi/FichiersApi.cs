@@ -20,11 +20,9 @@ public static class FichiersApi
             {
                 TenantId = form["TenantId"], FileName = form["FileName"], Width = Nombre(form["Width"]), Height = Nombre(form["Height"]),
             };
-            var errors = Envelope.Validate(request);
-            return errors.Length > 0
-                ? Envelope.Fail(errors)
-                : Garder(store, form.Files["file"], request.TenantId, request.FileName, request.Width, request.Height)
-                    ?? Envelope.Ok(new FileNameTenantIdHeightWidthResponseModel());
+            return Envelope.Invalid(request)
+                ?? Garder(store, form.Files["file"], request.TenantId, request.FileName, request.Width, request.Height)
+                ?? Envelope.Ok(new FileNameTenantIdHeightWidthResponseModel());
         });
 
         api.MapPost("upload/carre", async (HttpRequest http, BackendStore store) =>
@@ -34,11 +32,9 @@ public static class FichiersApi
             {
                 TenantId = form["TenantId"], FileName = form["FileName"], Dimension = Nombre(form["Dimension"]),
             };
-            var errors = Envelope.Validate(request);
-            return errors.Length > 0
-                ? Envelope.Fail(errors)
-                : Garder(store, form.Files["file"], request.TenantId, request.FileName, request.Dimension, request.Dimension)
-                    ?? Envelope.Ok(new FileNameTenantIdDimensionResponseModel());
+            return Envelope.Invalid(request)
+                ?? Garder(store, form.Files["file"], request.TenantId, request.FileName, request.Dimension, request.Dimension)
+                ?? Envelope.Ok(new FileNameTenantIdDimensionResponseModel());
         });
 
         api.MapGet("{tenantId}/{fileName}", (string tenantId, string fileName, BackendStore store) =>

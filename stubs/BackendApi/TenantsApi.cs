@@ -25,9 +25,8 @@ public static class TenantsApi
     {
         api.MapPost("organisations", (OrganisationCreationRequest request, BackendStore store) =>
         {
-            var errors = Envelope.Validate(request);
-            if (errors.Length > 0)
-                return Envelope.Fail(errors);
+            if (Envelope.Invalid(request) is { } invalid)
+                return invalid;
             if (request.ProprietaireId == Guid.Empty)
                 return Envelope.Fail(request.MsgProprietaireObligatoire ?? "Le propriétaire est obligatoire.");
             var owner = store.Utilisateur(request.ProprietaireId);
@@ -68,9 +67,8 @@ public static class TenantsApi
 
         api.MapPut("organisations", (OrganisationModificationRequest request, BackendStore store) =>
         {
-            var errors = Envelope.Validate(request);
-            if (errors.Length > 0)
-                return Envelope.Fail(errors);
+            if (Envelope.Invalid(request) is { } invalid)
+                return invalid;
             if (store.Organisation(request.EntityId) is not { } organisation)
                 return Envelope.Fail(OrganisationIntrouvable);
 
@@ -92,9 +90,8 @@ public static class TenantsApi
 
         api.MapPost("tenants", (TenantCreationRequest request, HttpRequest http, BackendStore store) =>
         {
-            var errors = Envelope.Validate(request);
-            if (errors.Length > 0)
-                return Envelope.Fail(errors);
+            if (Envelope.Invalid(request) is { } invalid)
+                return invalid;
             if (store.Organisation(Envelope.OrganisationId(http)) is not { } organisation)
                 return Envelope.Fail(OrganisationIntrouvable);
 
@@ -124,9 +121,8 @@ public static class TenantsApi
 
         api.MapPut("tenants", (TenantModificationRequest request, HttpRequest http, BackendStore store) =>
         {
-            var errors = Envelope.Validate(request);
-            if (errors.Length > 0)
-                return Envelope.Fail(errors);
+            if (Envelope.Invalid(request) is { } invalid)
+                return invalid;
             if (store.Tenant(http, request.EntityId) is not { } tenant)
                 return Envelope.Fail(TenantIntrouvable);
 
@@ -143,9 +139,8 @@ public static class TenantsApi
 
         api.MapPatch("tenants", (TenantModificationRequest request, HttpRequest http, BackendStore store) =>
         {
-            var errors = Envelope.Validate(request);
-            if (errors.Length > 0)
-                return Envelope.Fail(errors);
+            if (Envelope.Invalid(request) is { } invalid)
+                return invalid;
             if (store.Tenant(http, request.EntityId) is not { } tenant)
                 return Envelope.Fail(TenantIntrouvable);
 
@@ -198,9 +193,8 @@ public static class TenantsApi
 
         api.MapPost("utilisateurs", (CreerUtilisateurRequest request, BackendStore store) =>
         {
-            var errors = Envelope.Validate(request);
-            if (errors.Length > 0)
-                return Envelope.Fail(errors);
+            if (Envelope.Invalid(request) is { } invalid)
+                return invalid;
             if (store.UtilisateurParEmail(request.Email) != null)
                 return Envelope.Fail("Un utilisateur existe déjà avec cet email.");
 
