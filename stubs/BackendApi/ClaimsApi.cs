@@ -4,7 +4,7 @@ using Cirrus.Core.Models.ClaimsManagement.Responses;
 namespace BackendApi;
 
 /// <summary>
-/// The claims routes that every API serves, given the API's name.
+/// Stand-in for the claims routes that every API serves, given the API's name.
 /// </summary>
 public static class ClaimsApi
 {

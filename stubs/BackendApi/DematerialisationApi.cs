@@ -8,7 +8,7 @@ using Cirrus.Core.Models.ApiTickets.Responses;
 namespace BackendApi;
 
 /// <summary>
-/// The Dematerialisation API: promotional messages and the receipt journal.
+/// Stand-in for the Dematerialisation API: promotional messages and the receipt journal.
 /// </summary>
 public static class DematerialisationApi
 {

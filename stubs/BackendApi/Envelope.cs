@@ -6,7 +6,7 @@ using Cirrus.Core.Models;
 namespace BackendApi;
 
 /// <summary>
-/// Answers in the back ends' envelope, and the request rules that every route shares.
+/// Stand-in helpers: answers in the back ends' envelope, and the request rules that every route shares.
 /// </summary>
 public static class Envelope
 {

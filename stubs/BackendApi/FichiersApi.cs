@@ -7,7 +7,7 @@ using SkiaSharp;
 namespace BackendApi;
 
 /// <summary>
-/// The static files API: images resized with SkiaSharp and kept in memory.
+/// Stand-in for the static files API: images resized with SkiaSharp and kept in memory.
 /// </summary>
 public static class FichiersApi
 {

@@ -13,7 +13,7 @@ using Cross.Types.ViewModels;
 namespace BackendApi;
 
 /// <summary>
-/// The Tenants API: organisations, tenants and users.
+/// Stand-in for the Tenants API: organisations, tenants and users.
 /// </summary>
 public static class TenantsApi
 {
