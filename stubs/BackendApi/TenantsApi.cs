@@ -119,7 +119,8 @@ public static class TenantsApi
                 ? Envelope.Ok(new TenantLireResponse { Tenant = tenant })
                 : Envelope.Fail(TenantIntrouvable));
 
-        api.MapPut("tenants", (TenantModificationRequest request, HttpRequest http, BackendStore store) =>
+        // PUT (ModifierTenant) replaces the tenant's fields; PATCH (ModifierTenantBase) changes only its name.
+        api.MapMethods("tenants", [HttpMethods.Put, HttpMethods.Patch], (TenantModificationRequest request, HttpRequest http, BackendStore store) =>
         {
             if (Envelope.Invalid(request) is { } invalid)
                 return invalid;
@@ -127,24 +128,17 @@ public static class TenantsApi
                 return Envelope.Fail(TenantIntrouvable);
 
             tenant.Nom = request.Nom;
-            tenant.Acronym = request.Acronym;
-            tenant.NiveauDemat = request.NiveauDemat;
-            tenant.RaisonSociale = request.RaisonSociale;
-            tenant.Fax = request.Fax;
-            tenant.Adresses = request.Adresses ?? new();
-            tenant.InformationsJuridiques = request.InformationsJuridiques;
-            tenant.InformationsBancaires = request.InformationsBancaires;
-            return Envelope.Ok(new TenantModificationResponse { Organisation = store.Organisation(Envelope.OrganisationId(http)) });
-        });
+            if (HttpMethods.IsPut(http.Method))
+            {
+                tenant.Acronym = request.Acronym;
+                tenant.NiveauDemat = request.NiveauDemat;
+                tenant.RaisonSociale = request.RaisonSociale;
+                tenant.Fax = request.Fax;
+                tenant.Adresses = request.Adresses ?? new();
+                tenant.InformationsJuridiques = request.InformationsJuridiques;
+                tenant.InformationsBancaires = request.InformationsBancaires;
+            }
 
-        api.MapPatch("tenants", (TenantModificationRequest request, HttpRequest http, BackendStore store) =>
-        {
-            if (Envelope.Invalid(request) is { } invalid)
-                return invalid;
-            if (store.Tenant(http, request.EntityId) is not { } tenant)
-                return Envelope.Fail(TenantIntrouvable);
-
-            tenant.Nom = request.Nom;
             return Envelope.Ok(new TenantModificationResponse { Organisation = store.Organisation(Envelope.OrganisationId(http)) });
         });
 
