@@ -20,6 +20,8 @@ public static class TenantsApi
     private const string OrganisationIntrouvable = "Organisation introuvable.";
     private const string UtilisateurIntrouvable = "Utilisateur introuvable.";
     private const string TenantIntrouvable = "Tenant introuvable dans cette organisation.";
+    private const string ProprietaireIntrouvable = "Propriétaire introuvable.";
+    private const string EmailDejaPris = "Un utilisateur existe déjà avec cet email.";
 
     public static void Map(RouteGroupBuilder api)
     {
@@ -31,7 +33,7 @@ public static class TenantsApi
                 return Envelope.Fail(request.MsgProprietaireObligatoire ?? "Le propriétaire est obligatoire.");
             var owner = store.Utilisateur(request.ProprietaireId);
             if (owner == null)
-                return Envelope.Fail("Propriétaire introuvable.");
+                return Envelope.Fail(ProprietaireIntrouvable);
 
             store.Organisations.Add(new OrganisationViewModel
             {
@@ -82,7 +84,7 @@ public static class TenantsApi
             if (store.Organisation(request.EntityId) is not { } organisation)
                 return Envelope.Fail(OrganisationIntrouvable);
             if (store.Utilisateur(request.ProprietaireId) is not { } owner)
-                return Envelope.Fail("Propriétaire introuvable.");
+                return Envelope.Fail(ProprietaireIntrouvable);
 
             organisation.Proprietaire = store.Proprietaire(owner);
             return Envelope.Ok(new OrganisationChangementProprietaireResponse { Organisation = organisation });
@@ -190,7 +192,7 @@ public static class TenantsApi
             if (Envelope.Invalid(request) is { } invalid)
                 return invalid;
             if (store.UtilisateurParEmail(request.Email) != null)
-                return Envelope.Fail("Un utilisateur existe déjà avec cet email.");
+                return Envelope.Fail(EmailDejaPris);
 
             store.Utilisateurs.Add(new UtilisateurViewModel
             {
@@ -209,7 +211,7 @@ public static class TenantsApi
             if (store.Utilisateur(request.UserId) is not { } user)
                 return Envelope.Fail(UtilisateurIntrouvable);
             if (store.UtilisateurParEmail(request.Email) is { } other && other != user)
-                return Envelope.Fail("Un utilisateur existe déjà avec cet email.");
+                return Envelope.Fail(EmailDejaPris);
 
             user.Nom = request.Nom;
             user.Prenom = request.Prenom;
