@@ -67,8 +67,8 @@ namespace Cirrus.Core
         }
 
         /// <summary>
-        /// The organisation id is written into the client's default headers, so it stays on every
-        /// later request made with the same client instance.
+        /// The organisation id is sent as a header of this request only, never of the client, so a
+        /// shared client carries no other caller's organisation.
         /// </summary>
         public static async Task<HttpBackendApiResult<T>> DoPostAsync<T>(
             this HttpClient client,
@@ -80,14 +80,13 @@ namespace Cirrus.Core
             // A null body is serialized as the JSON literal null, not as an empty body.
             var serializedBody = new StringContent(JsonSerializer.Serialize(body), Encoding.UTF8, "application/json");
 
+            var request = new HttpRequestMessage(HttpMethod.Post, uri) { Content = serializedBody };
             if (!string.IsNullOrWhiteSpace(organisationId))
             {
-                // Remove first, because Add would otherwise append a second X-ORG-ID value.
-                client.DefaultRequestHeaders.Remove("X-ORG-ID");
-                client.DefaultRequestHeaders.Add("X-ORG-ID", organisationId);
+                request.Headers.Add("X-ORG-ID", organisationId);
             }
 
-            var httpResponse = await client.PostAsync(uri, serializedBody);
+            var httpResponse = await client.SendAsync(request);
 
             return await httpResponse.Content.ReadAsBackendApiResultAsync<T>();
         }
@@ -103,13 +102,13 @@ namespace Cirrus.Core
             string organisationId = null)
             where T : class, new()
         {
+            var request = new HttpRequestMessage(HttpMethod.Post, uri) { Content = body };
             if (!string.IsNullOrWhiteSpace(organisationId))
             {
-                client.DefaultRequestHeaders.Remove("X-ORG-ID");
-                client.DefaultRequestHeaders.Add("X-ORG-ID", organisationId);
+                request.Headers.Add("X-ORG-ID", organisationId);
             }
 
-            var httpResponse = await client.PostAsync(uri, body);
+            var httpResponse = await client.SendAsync(request);
 
             return await httpResponse.Content.ReadAsBackendApiResultAsync<T>();
         }
@@ -127,13 +126,13 @@ namespace Cirrus.Core
         {
             var serializedBody = new StringContent(JsonSerializer.Serialize(body), Encoding.UTF8, "application/json");
 
+            var request = new HttpRequestMessage(HttpMethod.Put, uri) { Content = serializedBody };
             if (organisationId.HasValue)
             {
-                client.DefaultRequestHeaders.Remove("X-ORG-ID");
-                client.DefaultRequestHeaders.Add("X-ORG-ID", organisationId.Value.ToString());
+                request.Headers.Add("X-ORG-ID", organisationId.Value.ToString());
             }
 
-            var httpResponse = await client.PutAsync(uri, serializedBody);
+            var httpResponse = await client.SendAsync(request);
 
             return await httpResponse.Content.ReadAsBackendApiResultAsync<T>();
         }
@@ -150,13 +149,13 @@ namespace Cirrus.Core
         {
             var serializedBody = new StringContent(JsonSerializer.Serialize(body), Encoding.UTF8, "application/json");
 
+            var request = new HttpRequestMessage(HttpMethod.Patch, uri) { Content = serializedBody };
             if (organisationId.HasValue)
             {
-                client.DefaultRequestHeaders.Remove("X-ORG-ID");
-                client.DefaultRequestHeaders.Add("X-ORG-ID", organisationId.Value.ToString());
+                request.Headers.Add("X-ORG-ID", organisationId.Value.ToString());
             }
 
-            var httpResponse = await client.PatchAsync(uri, serializedBody);
+            var httpResponse = await client.SendAsync(request);
 
             return await httpResponse.Content.ReadAsBackendApiResultAsync<T>();
         }
@@ -173,13 +172,13 @@ namespace Cirrus.Core
         {
             try
             {
+                var request = new HttpRequestMessage(HttpMethod.Get, uri);
                 if (!string.IsNullOrWhiteSpace(organisationId))
                 {
-                    client.DefaultRequestHeaders.Remove("X-ORG-ID");
-                    client.DefaultRequestHeaders.Add("X-ORG-ID", organisationId);
+                    request.Headers.Add("X-ORG-ID", organisationId);
                 }
 
-                var httpResponse = await client.GetAsync(uri);
+                var httpResponse = await client.SendAsync(request);
 
                 return await httpResponse.Content.ReadAsBackendApiResultAsync<T>();
             }
@@ -199,13 +198,13 @@ namespace Cirrus.Core
             string organisationId = null)
             where T : class, new()
         {
+            var request = new HttpRequestMessage(HttpMethod.Get, uri);
             if (!string.IsNullOrWhiteSpace(organisationId))
             {
-                client.DefaultRequestHeaders.Remove("X-ORG-ID");
-                client.DefaultRequestHeaders.Add("X-ORG-ID", organisationId);
+                request.Headers.Add("X-ORG-ID", organisationId);
             }
 
-            var httpResponse = await client.GetAsync(uri);
+            var httpResponse = await client.SendAsync(request);
 
             return await httpResponse.Content.ReadAsAggregateAsync<T>();
         }

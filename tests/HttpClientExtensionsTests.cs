@@ -41,15 +41,18 @@ public class HttpClientExtensionsTests
     }
 
     [Fact]
-    public async Task AnotherOrganisationIdReplacesTheHeader()
+    public async Task OrganisationIdGoesOnItsOwnRequestOnly()
     {
         var handler = new BodyHandler("{\"success\":true}");
         var client = Client(handler);
 
         await client.DoPostAsync<object>("x", null, "org-1");
         await client.DoPostAsync<object>("x", null, "org-2");
+        await client.DoGetAsync<object>("x");
 
         Assert.Equal(new[] { "org-2" }, handler.Requests[1].Headers.GetValues("X-ORG-ID"));
+        Assert.False(handler.Requests[2].Headers.Contains("X-ORG-ID"));
+        Assert.False(client.DefaultRequestHeaders.Contains("X-ORG-ID"));
     }
 
     [Fact]

@@ -1,6 +1,7 @@
 using System.ComponentModel.DataAnnotations;
 using Cirrus.Core.Extensions;
 using Cirrus.Core.Models.ApiStaticFiles.Requests;
+using Cirrus.Core.Models.ApiTenants.Organisations.Requests;
 using Cirrus.Core.Models.ApiTenants.Utilisateurs.Requests;
 
 namespace Cirrus.Core.Tests;
@@ -61,5 +62,12 @@ public class ModelRulesTests
         Assert.Empty(Errors(new CreerUtilisateurRequest { Nom = "Martin", Prenom = "Luc", Email = "luc@exemple.fr" }));
         Assert.Equal(new[] { "Nom est requis", "Email n'est une adresse email" },
             Errors(new CreerUtilisateurRequest { Nom = " ", Prenom = "Luc", Email = "luc" }));
+    }
+
+    [Fact]
+    public void ChangementProprietaireNeedsTheOwnerId()
+    {
+        Assert.Equal(new[] { "Id du propriétaire is required" },
+            Errors(new OrganisationChangementProprietaireRequest { EntityId = Guid.NewGuid() }));
     }
 }

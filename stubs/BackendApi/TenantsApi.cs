@@ -81,9 +81,11 @@ public static class TenantsApi
 
         api.MapPatch("organisations/proprietaire", (OrganisationChangementProprietaireRequest request, BackendStore store) =>
         {
+            if (Envelope.Invalid(request) is { } invalid)
+                return invalid;
             if (store.Organisation(request.EntityId) is not { } organisation)
                 return Envelope.Fail(OrganisationIntrouvable);
-            if (store.Utilisateur(request.ProprietaireId) is not { } owner)
+            if (store.Utilisateur(request.ProprietaireId.Value) is not { } owner)
                 return Envelope.Fail(ProprietaireIntrouvable);
 
             organisation.Proprietaire = store.Proprietaire(owner);

@@ -12,7 +12,7 @@ public class OrganisationChangementProprietaireRequest
     /// </summary>
     [Display(Name = "Id du propriétaire")]
     [Required(AllowEmptyStrings = false, ErrorMessage = "{0} is required")]
-    public Guid ProprietaireId { get; set; }
+    public Guid? ProprietaireId { get; set; }
 
     /// <summary>
     /// L'identifiant de l'organisation
